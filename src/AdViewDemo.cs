@@ -32,7 +32,7 @@ void Start () {
 	private void FzInertADResult(string json)
     {
 		JsonData data = JsonMapper.ToObject(json);
-		bool isShow = (bool)(data["result"]);
+		bool isShow = (int)(data["result"]) == 1;
 		InterVal = (int)(data["result"]);//1 广告全部填充  2 广告库存全部为空 3 网络异常
 		if (!isShow)
 		{
@@ -50,7 +50,7 @@ void Start () {
 	private void FzVideoADResult(string json)
     {
 		JsonData data = JsonMapper.ToObject(json);
-		bool isShow = (bool)(data["result"]);
+		bool isShow = (int)(data["result"]) == 1;
 		RewardedVal = (int)(data["result"]);//1 广告全部填充  2 广告库存全部为空 3 网络异常
 		if (!isShow)
 		{
@@ -68,7 +68,7 @@ void Start () {
 	private void FzBannerADResult(string json)
 	{
 		JsonData data = JsonMapper.ToObject(json);
-		bool isShow = (bool)(data["result"]);
+		bool isShow = (int)(data["result"]) == 1;
 		BannerVal = (int)(data["result"]);//展示是否成功
 		if (!isShow)
 		{

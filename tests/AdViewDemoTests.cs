@@ -34,4 +34,18 @@ public class AdViewDemoTests
 		Started("Ads").SendMessage("ShowInterStitialAd", 3);
 		Assert.Equal("initAd Ads\ninstl 3\n", log.ToString());
 	}
+
+	[Theory]
+	[InlineData("FzInertADResult", "ShowInterStitialAd", "inert", "instl")]
+	[InlineData("FzVideoADResult", "ShowRewardedVideo", "video", "video")]
+	[InlineData("FzBannerADResult", "ShowBannerAd", "banner", "banner")]
+	public void ACallbackCodeLetsItsShowThrough(string callback, string show, string word, string call)
+	{
+		GameObject ad = Started("Ads");
+		ad.SendMessage(show);
+		ad.SendMessage(callback, "{\"result\":2}");
+		ad.SendMessage(show);
+		ad.SendMessage(callback, "{\"result\":1,\"state\":\"shown\"}");
+		Assert.Equal($"initAd Ads\nshow {word} fail\n{call} Ads\nshow {word} :shown\n", log.ToString());
+	}
 }
