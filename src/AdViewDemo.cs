@@ -15,9 +15,11 @@ public class AdViewDemo : MonoBehaviour {
 		//防止重复实例化的操作
 		if (instance == null)
 		{
-			// The first instance is kept; later copies also survive scene loads but never replace
-			// it.
 			instance = this;
+		}
+		else
+		{
+			Destroy(gameObject);
 		}
 	}
 // Use this for initialization

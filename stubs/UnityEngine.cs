@@ -7,9 +7,15 @@ namespace UnityEngine
 	public class Object
 	{
 		public string name;
+		protected bool destroyed;
 
 		public static void DontDestroyOnLoad(Object target)
 		{
+		}
+
+		public static void Destroy(Object target)
+		{
+			target.destroyed = true;
 		}
 	}
 
@@ -42,6 +48,10 @@ namespace UnityEngine
 
 		public void SendMessage(string methodName, object value = null)
 		{
+			if (destroyed)
+			{
+				return;
+			}
 			Type[] types = value == null ? Type.EmptyTypes : new[] { value.GetType() };
 			MethodInfo method = component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, types, null);
 			method?.Invoke(component, value == null ? null : new[] { value });

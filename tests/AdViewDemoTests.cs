@@ -48,4 +48,17 @@ public class AdViewDemoTests
 		ad.SendMessage(callback, "{\"result\":1,\"state\":\"shown\"}");
 		Assert.Equal($"initAd Ads\nshow {word} fail\n{call} Ads\nshow {word} :shown\n", log.ToString());
 	}
+
+	[Fact]
+	public void ASecondCopyIsDestroyedAndInitialisesNothing()
+	{
+		GameObject first = new GameObject("First");
+		AdViewDemo kept = first.AddComponent<AdViewDemo>();
+		GameObject second = new GameObject("Second");
+		second.AddComponent<AdViewDemo>();
+		first.SendMessage("Start");
+		second.SendMessage("Start");
+		Assert.Equal("initAd First\n", log.ToString());
+		Assert.Same(kept, AdViewDemo.instance);
+	}
 }
